@@ -133,14 +133,15 @@ namespace BackupMaker
 				if (oDiretorio.Exists)
 				{
 					FileInfo[] aArquivos = oDiretorio.GetFiles();
+					// GetFiles gives no order off Windows: sorted by name (HHmmss), oldest first.
+					Array.Sort(aArquivos, (oA, oB) => string.CompareOrdinal(oA.Name, oB.Name));
 					nTotalArquivos = aArquivos.Length;
 					if (nTotalArquivos > nQuantidadePorDia)
 					{
 						foreach (FileInfo oArquivo in aArquivos)
 						{
 							nJaApagados++;
-							// With 13 files and a limit of 10, the first 3 in the order GetFiles
-							// returns are deleted.
+							// With 13 files and a limit of 10, the 3 oldest are deleted.
 							if (nJaApagados + nQuantidadePorDia <= nTotalArquivos)
 								oArquivo.Delete();
 						}

@@ -171,11 +171,11 @@ namespace BackupMaker
 
         private static bool IsInsideFolder(string folder, string path)
         {
-            // A trailing backslash is forced so that "C:\out" does not match "C:\output\x" by
-            // prefix.
+            // A trailing separator (the platform's own) is forced so that "C:\out" does not match
+            // "C:\output\x" by prefix.
             string basePath = Path.GetFullPath(folder + @"\");
-            if (!basePath.EndsWith(@"\"))
-                basePath += @"\";
+            if (!basePath.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                basePath += Path.DirectorySeparatorChar;
             string targetPath = Path.GetFullPath(path);
             return targetPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
         }

@@ -1,0 +1,139 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using ICSharpCode.SharpZipLib.Zip;
+using Xunit;
+
+namespace BackupMaker.Tests
+{
+	public class FrmProcessosTests
+	{
+		private readonly string cProjeto = Ajuda.NovaPasta();
+
+		private readonly string cBackup = Ajuda.NovaPasta();
+
+		private string PastaDoDia(string cTitulo)
+		{
+			return cBackup + cTitulo + "/" + DateTime.Now.ToString("yyyyMMdd") + "/";
+		}
+
+		private string[] Zips(string cTitulo)
+		{
+			return Directory.Exists(PastaDoDia(cTitulo)) ? Directory.GetFiles(PastaDoDia(cTitulo), "*.zip") : new string[0];
+		}
+
+		/// <summary>
+		/// The program's start with watcher 1 on the project folder, and the project file written.
+		/// </summary>
+		private FrmProcessos AbrirEAlterar(out ListView oLista, bool lRodarAoIniciar = false)
+		{
+			string cArquivo = Ajuda.Projeto(cProjeto, "Jogo Observado");
+			Ajuda.Configurar(cProjeto, "game.rxproj", cBackup);
+			Configuracoes.RodarAoIniciar = lRodarAoIniciar;
+			FrmProcessos oForm = Ajuda.Abrir();
+			oLista = Ajuda.Controle<ListView>(oForm, "LvProcess");
+			File.WriteAllText(cArquivo, "");
+			// The status bar speaks once the zip is written.
+			Assert.True(Ajuda.Esperar(() => oForm.stDesc.Text == "Backup efetuado do projeto Jogo Observado"));
+			Assert.Single(oLista.Items);
+			return oForm;
+		}
+
+		[Fact]
+		public void StartArmsTheWatcherAndAChangeAddsARowAndAZip()
+		{
+			if (File.Exists(Ajuda.cLink))
+				File.Delete(Ajuda.cLink);
+			ListView oLista;
+			using (FrmProcessos oForm = AbrirEAlterar(out oLista, true))
+			{
+				Assert.True(File.Exists(Ajuda.cLink));
+				Assert.Equal(DateTime.Now.ToShortDateString(), Ajuda.Controle<StatusStrip>(oForm, "stBar").Items["stData"].Text);
+				Assert.Equal("Jogo Observado", oLista.Items[0].SubItems[1].Text);
+				Assert.Equal("Rpg Maker XP", oLista.Items[0].SubItems[2].Text);
+				using (ZipFile oZip = new ZipFile(Zips("Jogo Observado")[0]))
+				{
+					string[] aNomes = oZip.Cast<ZipEntry>().Select(oEntrada => oEntrada.Name.Replace('\\', '/')).ToArray();
+					Assert.Contains("game.rxproj", aNomes);
+					Assert.Contains("game.ini", aNomes);
+					Assert.Contains("Data/Map001.rxdata", aNomes);
+				}
+			}
+		}
+
+		[Fact]
+		public void TimerBacksUpWhenDueAndDropsUnchangedRows()
+		{
+			ListView oLista;
+			using (FrmProcessos oForm = AbrirEAlterar(out oLista))
+			{
+				Thread.Sleep(1100);
+				int nZips = Zips("Jogo Observado").Length;
+				string cAntigo = DateTime.Now.AddMinutes(-6).ToString();
+				oLista.Items[0].SubItems[5].Text = cAntigo;
+
+				Assert.True(Ajuda.Esperar(() => Zips("Jogo Observado").Length > nZips, 3));
+				Assert.NotEqual(cAntigo, oLista.Items[0].SubItems[5].Text);
+				Assert.Single(oLista.Items);
+
+				oLista.Items[0].SubItems[3].Text = DateTime.Now.AddMinutes(-11).ToString();
+
+				Assert.True(Ajuda.Esperar(() => oLista.Items.Count == 0, 3));
+			}
+		}
+
+		[Fact]
+		public void SelectingARowShowsTheProjectInTheStatusBar()
+		{
+			ListView oLista;
+			using (FrmProcessos oForm = AbrirEAlterar(out oLista))
+			{
+				oLista.Items[0].Selected = true;
+				Application.DoEvents();
+
+				Assert.Equal("Jogo Observado RGSS104E.dll Standard", oForm.stDesc.Text);
+			}
+		}
+
+		[Fact]
+		public void ExcluirRemovesTheSelectedRowAndExcluirTodosTheRest()
+		{
+			Ajuda.Projeto(cProjeto + "a/", "A", "notas.txt");
+			Ajuda.Projeto(cProjeto + "b/", "B", "notas.txt");
+			Ajuda.Configurar(cProjeto, "*.txt", cBackup);
+			using (FrmProcessos oForm = Ajuda.Abrir())
+			{
+				ListView oLista = Ajuda.Controle<ListView>(oForm, "LvProcess");
+				File.WriteAllText(cProjeto + "a/notas.txt", "");
+				File.WriteAllText(cProjeto + "b/notas.txt", "");
+				Assert.True(Ajuda.Esperar(() => oLista.Items.Count == 2));
+				Assert.Equal("text/plain", oLista.Items[0].SubItems[2].Text);
+
+				oLista.Items[1].Selected = true;
+				Ajuda.Menu(oForm, "listaToolStripMenuItem", "excluírToolStripMenuItem").PerformClick();
+
+				Assert.Equal("A", oLista.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+
+				oLista.ContextMenuStrip.Items["excluírTodosToolStripMenuItem"].PerformClick();
+
+				Assert.Empty(oLista.Items);
+			}
+		}
+
+		[Fact]
+		public void SobreOpensTheAboutWindow()
+		{
+			Ajuda.Configurar(cProjeto, "game.rxproj", cBackup);
+			using (FrmProcessos oForm = Ajuda.Abrir())
+			{
+				oForm.MainMenuStrip.Items["sobreToolStripMenuItem"].PerformClick();
+
+				FrmAbout oSobre = Ajuda.Aberto<FrmAbout>();
+				Assert.True(oSobre.Visible);
+				oSobre.Close();
+			}
+		}
+	}
+}

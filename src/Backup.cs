@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 
@@ -191,7 +192,10 @@ namespace BackupMaker
         /// <summary>
         /// Zips the watched file, or its whole folder, into
         /// &lt;backup&gt;\&lt;title&gt;\&lt;yyyyMMdd&gt;\&lt;HHmmss&gt;.zip.
+        /// One at a time: the watchers raise Created and Changed on two threads for one write,
+        /// and two calls would write the same zip at once.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void Fazer(FrmProcessos oOwner, string cCaminho)
         {
 			string cArquivo = "";

@@ -419,6 +419,10 @@ namespace BackupMaker
 				fileSystemWatcher.IncludeSubdirectories = true;
 				fileSystemWatcher.Path = Registro.Ler("Caminho 1", this.cCaminho1);
 				fileSystemWatcher.NotifyFilter = (NotifyFilters.LastAccess | NotifyFilters.LastWrite | NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.Attributes | NotifyFilters.Size | NotifyFilters.CreationTime | NotifyFilters.Security);
+				// Off Windows every read of a file counts as an access, so the backup's own read
+				// would come back as a change.
+				if (Environment.OSVersion.Platform == PlatformID.Unix)
+					fileSystemWatcher.NotifyFilter &= ~NotifyFilters.LastAccess;
 				// The filter is a wildcard file pattern. The defaults pick one project file name
 				// per maker, and the third default matches any *proj.
 				fileSystemWatcher.Filter = Registro.Ler("Arquivo 1", this.cArquivo1);
@@ -444,6 +448,8 @@ namespace BackupMaker
 				fileSystemWatcher.IncludeSubdirectories = true;
 				fileSystemWatcher.Path = Registro.Ler("Caminho 2", this.cCaminho2);
 				fileSystemWatcher.NotifyFilter = (NotifyFilters.LastAccess | NotifyFilters.LastWrite | NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.Attributes | NotifyFilters.Size | NotifyFilters.CreationTime | NotifyFilters.Security);
+				if (Environment.OSVersion.Platform == PlatformID.Unix)
+					fileSystemWatcher.NotifyFilter &= ~NotifyFilters.LastAccess;
 				fileSystemWatcher.Filter = Registro.Ler("Arquivo 2", this.cArquivo2);
 				fileSystemWatcher.Changed += new FileSystemEventHandler(this.OnChanged);
 				fileSystemWatcher.Created += new FileSystemEventHandler(this.OnChanged);
@@ -467,6 +473,8 @@ namespace BackupMaker
 				fileSystemWatcher.IncludeSubdirectories = true;
 				fileSystemWatcher.Path = Registro.Ler("Caminho 3", this.cCaminho3);
 				fileSystemWatcher.NotifyFilter = (NotifyFilters.LastAccess | NotifyFilters.LastWrite | NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.Attributes | NotifyFilters.Size | NotifyFilters.CreationTime | NotifyFilters.Security);
+				if (Environment.OSVersion.Platform == PlatformID.Unix)
+					fileSystemWatcher.NotifyFilter &= ~NotifyFilters.LastAccess;
 				fileSystemWatcher.Filter = Registro.Ler("Arquivo 3", this.cArquivo3);
 				fileSystemWatcher.Changed += new FileSystemEventHandler(this.OnChanged);
 				fileSystemWatcher.Created += new FileSystemEventHandler(this.OnChanged);

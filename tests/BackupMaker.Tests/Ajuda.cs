@@ -28,8 +28,7 @@ namespace BackupMaker.Tests
 
 		/// <summary>
 		/// A project folder: the .ini beside the project file, and a data file in a subfolder. The
-		/// project file itself is left to the test, which writes it empty: the backup reads it, and
-		/// reading a file with data is itself an access that the watchers report.
+		/// project file itself is left to the test, so that writing it is the change the watchers see.
 		/// </summary>
 		public static string Projeto(string cPasta, string cTitulo, string cArquivo = "game.rxproj")
 		{

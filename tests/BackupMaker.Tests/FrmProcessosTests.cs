@@ -14,6 +14,13 @@ namespace BackupMaker.Tests
 
 		private readonly string cBackup = Ajuda.NovaPasta();
 
+		private readonly byte[] aDados = new byte[300000];
+
+		public FrmProcessosTests()
+		{
+			new Random(1).NextBytes(aDados);
+		}
+
 		private string PastaDoDia(string cTitulo)
 		{
 			return cBackup + cTitulo + "/" + DateTime.Now.ToString("yyyyMMdd") + "/";
@@ -34,7 +41,8 @@ namespace BackupMaker.Tests
 			Configuracoes.RodarAoIniciar = lRodarAoIniciar;
 			FrmProcessos oForm = Ajuda.Abrir();
 			oLista = Ajuda.Controle<ListView>(oForm, "LvProcess");
-			File.WriteAllText(cArquivo, "");
+			// A new file with data, as an editor writes it: Created and Changed both come.
+			File.WriteAllBytes(cArquivo, aDados);
 			// The status bar speaks once the zip is written.
 			Assert.True(Ajuda.Esperar(() => oForm.stDesc.Text == "Backup efetuado do projeto Jogo Observado"));
 			Assert.Single(oLista.Items);
@@ -53,13 +61,24 @@ namespace BackupMaker.Tests
 				Assert.Equal(DateTime.Now.ToShortDateString(), Ajuda.Controle<StatusStrip>(oForm, "stBar").Items["stData"].Text);
 				Assert.Equal("Jogo Observado", oLista.Items[0].SubItems[1].Text);
 				Assert.Equal("Rpg Maker XP", oLista.Items[0].SubItems[2].Text);
-				using (ZipFile oZip = new ZipFile(Zips("Jogo Observado")[0]))
-				{
-					string[] aNomes = oZip.Cast<ZipEntry>().Select(oEntrada => oEntrada.Name.Replace('\\', '/')).ToArray();
-					Assert.Contains("game.rxproj", aNomes);
-					Assert.Contains("game.ini", aNomes);
-					Assert.Contains("Data/Map001.rxdata", aNomes);
-				}
+				// The backup's own read of the project is no change: no zip comes or is rewritten after.
+				Ajuda.Esperar(() => false, 1);
+				string cZips = string.Join(" ", Zips("Jogo Observado").Select(cZip => cZip + File.GetLastWriteTimeUtc(cZip).Ticks));
+				Ajuda.Esperar(() => false, 3);
+				Assert.Equal(cZips, string.Join(" ", Zips("Jogo Observado").Select(cZip => cZip + File.GetLastWriteTimeUtc(cZip).Ticks)));
+				foreach (string cZip in Zips("Jogo Observado"))
+					using (ZipFile oZip = new ZipFile(cZip))
+					{
+						string[] aNomes = oZip.Cast<ZipEntry>().Select(oEntrada => oEntrada.Name.Replace('\\', '/')).ToArray();
+						Assert.Contains("game.ini", aNomes);
+						Assert.Contains("Data/Map001.rxdata", aNomes);
+						Assert.True(oZip.TestArchive(true));
+						using (MemoryStream oDados = new MemoryStream())
+						{
+							oZip.GetInputStream(oZip.GetEntry("game.rxproj")).CopyTo(oDados);
+							Assert.Equal(aDados, oDados.ToArray());
+						}
+					}
 			}
 		}
 

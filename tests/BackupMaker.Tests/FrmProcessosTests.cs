@@ -45,6 +45,8 @@ namespace BackupMaker.Tests
 			File.WriteAllBytes(cArquivo, aDados);
 			// The status bar speaks once the zip is written.
 			Assert.True(Ajuda.Esperar(() => oForm.stDesc.Text == "Backup efetuado do projeto Jogo Observado"));
+			// Created and Changed each start a backup: the second one is let finish too.
+			Ajuda.Esperar(() => false, 1);
 			Assert.Single(oLista.Items);
 			return oForm;
 		}
@@ -62,10 +64,10 @@ namespace BackupMaker.Tests
 				Assert.Equal("Jogo Observado", oLista.Items[0].SubItems[1].Text);
 				Assert.Equal("Rpg Maker XP", oLista.Items[0].SubItems[2].Text);
 				// The backup's own read of the project is no change: no zip comes or is rewritten after.
-				Ajuda.Esperar(() => false, 1);
-				string cZips = string.Join(" ", Zips("Jogo Observado").Select(cZip => cZip + File.GetLastWriteTimeUtc(cZip).Ticks));
+				Func<string> Gravados = () => string.Join(" ", Zips("Jogo Observado").Select(cZip => cZip + File.GetLastWriteTimeUtc(cZip).Ticks));
+				string cZips = Gravados();
 				Ajuda.Esperar(() => false, 3);
-				Assert.Equal(cZips, string.Join(" ", Zips("Jogo Observado").Select(cZip => cZip + File.GetLastWriteTimeUtc(cZip).Ticks)));
+				Assert.Equal(cZips, Gravados());
 				foreach (string cZip in Zips("Jogo Observado"))
 					using (ZipFile oZip = new ZipFile(cZip))
 					{

@@ -74,11 +74,14 @@ namespace BackupMaker
 								try
 								{
 									// CopyTo does not overwrite, so a file already archived throws
-									// and the empty catch skips it.
+									// and the catch skips it. Any other failure stops here, before
+									// the trim can delete a backup that has no archived copy.
 									oArquivo.CopyTo(cDestino + oArquivo.Name);
 								}
 								catch
 								{
+									if (!File.Exists(cDestino + oArquivo.Name))
+										throw;
 								}
 							}
 						}
@@ -192,11 +195,11 @@ namespace BackupMaker
         /// <summary>
         /// Zips the watched file, or its whole folder, into
         /// &lt;backup&gt;\&lt;title&gt;\&lt;yyyyMMdd&gt;\&lt;HHmmss&gt;.zip.
-        /// One at a time: the watchers raise Created and Changed on two threads for one write,
-        /// and two calls would write the same zip at once.
+        /// One at a time, whichever thread calls: two calls at once would write the same zip.
+        /// False when the backup failed, after the error has been shown.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public static void Fazer(FrmProcessos oOwner, string cCaminho)
+        public static bool Fazer(FrmProcessos oOwner, string cCaminho)
         {
 			string cArquivo = "";
 			string cHoraMinutoSegundo = Funcoes.HoraMinutoSegundo(DateTime.Now);
@@ -208,22 +211,21 @@ namespace BackupMaker
 			else
 				cArquivo = cCaminho;
 
-			// criar o diretório base
-			DirectoryInfo oDiretorio = new DirectoryInfo(cPastaBackup);
-			if (!oDiretorio.Exists)
-				oDiretorio.Create();
-
-			// criar o diretório do dia
-			oDiretorio = null;
-			oDiretorio = new DirectoryInfo(cPastaBackup + cNomeDaPasta + "\\");
-			if (!oDiretorio.Exists)
-				oDiretorio.Create();
-			oDiretorio = null;
-
-			// Any zip or pruning error is swallowed, so a failed backup leaves no trace but a
-			// possibly partial zip.
+			// A folder, zip or pruning error is shown to the user.
 			try
 			{
+				// criar o diretório base
+				DirectoryInfo oDiretorio = new DirectoryInfo(cPastaBackup);
+				if (!oDiretorio.Exists)
+					oDiretorio.Create();
+
+				// criar o diretório do dia
+				oDiretorio = null;
+				oDiretorio = new DirectoryInfo(cPastaBackup + cNomeDaPasta + "\\");
+				if (!oDiretorio.Exists)
+					oDiretorio.Create();
+				oDiretorio = null;
+
 				if (Configuracoes.BackupDaPasta)
 					ZipUtil.ZipFiles(cArquivo, cPastaBackup + cNomeDaPasta + "\\" + cHoraMinutoSegundo + ".zip", Configuracoes.Senha);
 				else
@@ -233,9 +235,12 @@ namespace BackupMaker
 				// backups.
 				ApagarAntigos(oOwner, cCaminho);
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(oOwner, "Erro ao Fazer o Backup do Projeto." + "\n\n" + cCaminho + "\n\n" + ex.Message, "Backup Maker", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return false;
 			}
+			return true;
         }
     }
 }

@@ -105,7 +105,7 @@ namespace BackupMaker
         }
 		public static string PastaDoArquivoMorto
         {
-            get { return Registro.Ler("Pasta do Arquivo Morto", @"C:\temp\"); }
+            get { return Registro.Ler("Pasta do Arquivo Morto", @"C:\temp\Arquivo Morto\"); }
             set { Registro.Gravar("Pasta do Arquivo Morto", value); }
         }
 

@@ -151,7 +151,7 @@ namespace BackupMaker
             // Assigning RodarAoIniciar alone is not enough, because
             // ChkRodarAoIniciar_CheckedChanged may already have created or removed the link. The
             // link is rebuilt here from the restored flag so that it matches the restored setting.
-            string cPasta = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Microsoft\Internet Explorer\Quick Launch";
+            string cPasta = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Microsoft\Windows\Start Menu\Programs\Startup";
             Link.Update(cPasta,
                 Application.ExecutablePath,
                 " ",
@@ -229,16 +229,17 @@ namespace BackupMaker
                     nValor = 60;
                 }
             }
-            // Only reached once the value is already clamped to 3..60. An empty minutes field
-            // blocks the save, and so does a deadline that is not strictly greater than the
-            // minutes. For example, minutes 5 with deadline 5 is rejected and the stored deadline
-            // keeps its previous value.
-            if (TxtMinutos.Text == string.Empty)
+            // Only reached once the value is already clamped to 3..60. An empty or unparsable
+            // minutes field blocks the save, and so does a deadline that is not strictly greater
+            // than the minutes. For example, minutes 5 with deadline 5 is rejected and the stored
+            // deadline keeps its previous value.
+            int nMinutos;
+            if (!int.TryParse(TxtMinutos.Text, out nMinutos))
             {
                 MessageBox.Show(this, "Preencha o campo anterior antes de continuar!", "Backup Maker", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            else if (nValor <= Convert.ToInt32(TxtMinutos.Text)) {
+            else if (nValor <= nMinutos) {
                 MessageBox.Show(this, "O prazo para backup deve ser maior que " + TxtMinutos.Text + " minutos.\n\nInforme outro valor!", "Backup Maker", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -482,12 +483,11 @@ namespace BackupMaker
 
         private void ChkRodarAoIniciar_CheckedChanged(object sender, EventArgs e)
         {
-            // Takes effect at once, without waiting for Confirm. The link in the Quick Launch
-            // folder is created or removed straight away, and Cancel undoes it in
-            // RestaurarOriginal.
+            // Takes effect at once, without waiting for Confirm. The link in the Startup folder
+            // is created or removed straight away, and Cancel undoes it in RestaurarOriginal.
             Configuracoes.RodarAoIniciar = ChkRodarAoIniciar.Checked;
 
-            string cPasta = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Microsoft\Internet Explorer\Quick Launch";
+            string cPasta = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Microsoft\Windows\Start Menu\Programs\Startup";
             Link.Update(cPasta,
                 Application.ExecutablePath,
                 " ",

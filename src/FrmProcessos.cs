@@ -98,6 +98,15 @@ namespace BackupMaker
 		private string cArquivo3 = "game.*proj";
 
 		/// <summary>
+		/// The armed watchers, released when they are armed again.
+		/// </summary>
+		private FileSystemWatcher oObservador1;
+
+		private FileSystemWatcher oObservador2;
+
+		private FileSystemWatcher oObservador3;
+
+		/// <summary>
 		/// Used to marshal AdicionaItemNaLista onto the UI thread.
 		/// </summary>
 		private delegate void AdicionaItemNaListaHandler(string[] strVal);
@@ -386,7 +395,7 @@ namespace BackupMaker
 			// The shortcut is written only when none exists in Startup and RodarAoIniciar is on.
 			if (!Link.Exists(Environment.SpecialFolder.Startup, "Backup Maker") && Configuracoes.RodarAoIniciar)
 			{
-				Link.Update(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Microsoft\\Internet Explorer\\Quick Launch", Application.ExecutablePath, " ", "Backup Maker", Configuracoes.RodarAoIniciar);
+				Link.Update(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Microsoft\\Windows\\Start Menu\\Programs\\Startup", Application.ExecutablePath, " ", "Backup Maker", Configuracoes.RodarAoIniciar);
 			}
 		}
 
@@ -407,7 +416,11 @@ namespace BackupMaker
 
 		private void ConfigurarObservador1()
 		{
-			FileSystemWatcher fileSystemWatcher = new FileSystemWatcher();
+			if (this.oObservador1 != null)
+			{
+				this.oObservador1.Dispose();
+			}
+			FileSystemWatcher fileSystemWatcher = this.oObservador1 = new FileSystemWatcher();
 			// Watcher 1 is on by default, while watchers 2 and 3 are off unless enabled in the
 			// registry.
 			if (!Registro.Ler("Observador 1", true))
@@ -426,6 +439,9 @@ namespace BackupMaker
 				// The filter is a wildcard file pattern. The defaults pick one project file name
 				// per maker, and the third default matches any *proj.
 				fileSystemWatcher.Filter = Registro.Ler("Arquivo 1", this.cArquivo1);
+				// The events come on the form's thread, where the list, the status bar and the
+				// message boxes belong.
+				fileSystemWatcher.SynchronizingObject = this;
 				fileSystemWatcher.Changed += new FileSystemEventHandler(this.OnChanged);
 				fileSystemWatcher.Created += new FileSystemEventHandler(this.OnChanged);
 				fileSystemWatcher.EnableRaisingEvents = true;
@@ -438,19 +454,24 @@ namespace BackupMaker
 
 		private void ConfigurarObservador2()
 		{
+			if (this.oObservador2 != null)
+			{
+				this.oObservador2.Dispose();
+			}
 			if (!Registro.Ler("Observador 2", false))
 			{
 				return;
 			}
 			try
 			{
-				FileSystemWatcher fileSystemWatcher = new FileSystemWatcher();
+				FileSystemWatcher fileSystemWatcher = this.oObservador2 = new FileSystemWatcher();
 				fileSystemWatcher.IncludeSubdirectories = true;
 				fileSystemWatcher.Path = Registro.Ler("Caminho 2", this.cCaminho2);
 				fileSystemWatcher.NotifyFilter = (NotifyFilters.LastAccess | NotifyFilters.LastWrite | NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.Attributes | NotifyFilters.Size | NotifyFilters.CreationTime | NotifyFilters.Security);
 				if (Environment.OSVersion.Platform == PlatformID.Unix)
 					fileSystemWatcher.NotifyFilter &= ~NotifyFilters.LastAccess;
 				fileSystemWatcher.Filter = Registro.Ler("Arquivo 2", this.cArquivo2);
+				fileSystemWatcher.SynchronizingObject = this;
 				fileSystemWatcher.Changed += new FileSystemEventHandler(this.OnChanged);
 				fileSystemWatcher.Created += new FileSystemEventHandler(this.OnChanged);
 				fileSystemWatcher.EnableRaisingEvents = true;
@@ -463,19 +484,24 @@ namespace BackupMaker
 
 		private void ConfigurarObservador3()
 		{
+			if (this.oObservador3 != null)
+			{
+				this.oObservador3.Dispose();
+			}
 			if (!Registro.Ler("Observador 3", false))
 			{
 				return;
 			}
 			try
 			{
-				FileSystemWatcher fileSystemWatcher = new FileSystemWatcher();
+				FileSystemWatcher fileSystemWatcher = this.oObservador3 = new FileSystemWatcher();
 				fileSystemWatcher.IncludeSubdirectories = true;
 				fileSystemWatcher.Path = Registro.Ler("Caminho 3", this.cCaminho3);
 				fileSystemWatcher.NotifyFilter = (NotifyFilters.LastAccess | NotifyFilters.LastWrite | NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.Attributes | NotifyFilters.Size | NotifyFilters.CreationTime | NotifyFilters.Security);
 				if (Environment.OSVersion.Platform == PlatformID.Unix)
 					fileSystemWatcher.NotifyFilter &= ~NotifyFilters.LastAccess;
 				fileSystemWatcher.Filter = Registro.Ler("Arquivo 3", this.cArquivo3);
+				fileSystemWatcher.SynchronizingObject = this;
 				fileSystemWatcher.Changed += new FileSystemEventHandler(this.OnChanged);
 				fileSystemWatcher.Created += new FileSystemEventHandler(this.OnChanged);
 				fileSystemWatcher.EnableRaisingEvents = true;
@@ -525,14 +551,16 @@ namespace BackupMaker
 			};
 			this.AdicionaItemNaLista(strVal);
 			// A detected change starts a backup right away, as well as the countdown.
-			Backup.Fazer(this, fullPath);
-			this.stDesc.Text = "Backup efetuado do projeto " + text;
+			if (Backup.Fazer(this, fullPath))
+			{
+				this.stDesc.Text = "Backup efetuado do projeto " + text;
+			}
 		}
 
 		private void AdicionaItemNaLista(string[] strVal)
 		{
-			// Watcher events arrive off the UI thread, so the call is marshalled to the thread
-			// that owns the ListView before it touches it.
+			// A call from another thread is marshalled to the thread that owns the ListView
+			// before it touches it.
 			if (this.LvProcess.InvokeRequired)
 			{
 				this.LvProcess.Invoke(new FrmProcessos.AdicionaItemNaListaHandler(this.AdicionaItemNaLista), new object[]
@@ -647,14 +675,21 @@ namespace BackupMaker
 					if (timeSpan.Hours < 0 || timeSpan.Minutes < 0 || timeSpan.Seconds < 0 || (timeSpan.Hours == 0 && timeSpan.Minutes == 0 && timeSpan.Seconds == 0))
 					{
 						text = listViewItem.SubItems[0].Text;
+						// The countdown pauses while the backup runs, so that a message box it shows
+						// does not start the same backup again on the next tick.
+						this.TimerBackup.Stop();
 						text2 = ProjetoBackup.Titulo(this, text, "");
-						Backup.Fazer(this, text);
+						bool lFeito = Backup.Fazer(this, text);
 						listViewItem.SubItems[5].Text = DateTime.Now.ToString();
+						this.TimerBackup.Start();
 						if (text2 == string.Empty)
 						{
 							text2 = text;
 						}
-						this.stDesc.Text = "Backup efetuado do projeto " + text2;
+						if (lFeito)
+						{
+							this.stDesc.Text = "Backup efetuado do projeto " + text2;
+						}
 					}
 					// Column 3 holds the last change time, so a project unchanged for
 					// PrazoSemAlteracoes minutes is dropped. Example: last change at 10:00 with a

@@ -174,7 +174,7 @@ namespace BackupMaker
             }
             catch (Exception ex)
             {
-                MessageBox.Show(oOwner, "Erro ao Ler os Arquivos do Projeto." + "\n\n" + "Verifique o arquivo " + oArquivo.ToString() + ".ini do projeto!" + "\n\n" + ex.Message + "\n\n" + ex.StackTrace, "Onix", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(oOwner, "Erro ao Ler os Arquivos do Projeto." + "\n\n" + "Verifique o arquivo " + ((FileStream)oArquivo.BaseStream).Name + " do projeto!" + "\n\n" + ex.Message + "\n\n" + ex.StackTrace, "Onix", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
             return arrTexto;
@@ -188,12 +188,13 @@ namespace BackupMaker
 
                 try
                 {
-                    if (cStr.Contains(cValor))
+                    string[] aPartes = cStr.Split(new char[1] { '=' }, 2);
+                    if (aPartes[0].Trim() == cValor)
                     {
-                        // Takes the text between the first and second '=', so "Title=Meu Jogo"
-                        // gives "Meu Jogo" and "A=B=C" gives "B". Contains matches anywhere in the
-                        // line, and a later matching line overrides an earlier one.
-                        cResult = cStr.Split(new char[2] { '=', '\n' })[1];
+                        // Takes all the text after the line's first '=', so "Title=Meu Jogo"
+                        // gives "Meu Jogo" and "A=B=C" gives "B=C" for A. Only the key before the
+                        // '=' is matched, and a later line with the key overrides an earlier one.
+                        cResult = aPartes[1];
                     }
                 }
                 catch

@@ -18,29 +18,32 @@ namespace BackupMaker
             int TrimLength = (Directory.GetParent(inputFilePath)).ToString().Length;            
             TrimLength++; //remove '\'
             FileStream ostream;
-            byte[] obuffer;
 
             string outPath = outputPathAndFile;
             ZipOutputStream oZipStream = new ZipOutputStream(File.Create(outPath)); //create zip stream
-            if (password != null && password != String.Empty)
-                oZipStream.Password = password;
-            oZipStream.SetLevel(9); // maximum compression
-            ZipEntry oZipEntry = new ZipEntry(inputFilePath.Remove(0, TrimLength));
-            oZipStream.PutNextEntry(oZipEntry);
-
-            // Only a path ending in '/' is treated as a directory entry with no data.
-            if (!inputFilePath.EndsWith("/"))//if a file ends with '/' its a directory
+            try
             {
-                ostream = File.OpenRead(inputFilePath);
-                // The whole file is read into memory at once, so its size is limited by available
-                // memory.
-                obuffer = new byte[ostream.Length];
-                ostream.Read(obuffer, 0, obuffer.Length);
-                ostream.Close();
-                oZipStream.Write(obuffer, 0, obuffer.Length);
+                if (password != null && password != String.Empty)
+                    oZipStream.Password = password;
+                oZipStream.SetLevel(9); // maximum compression
+                ZipEntry oZipEntry = new ZipEntry(inputFilePath.Remove(0, TrimLength));
+                oZipStream.PutNextEntry(oZipEntry);
+
+                // Only a path ending in '/' is treated as a directory entry with no data.
+                if (!inputFilePath.EndsWith("/"))//if a file ends with '/' its a directory
+                {
+                    ostream = File.OpenRead(inputFilePath);
+                    // The file is copied in pieces, so its size is not limited by memory.
+                    ostream.CopyTo(oZipStream);
+                    ostream.Close();
+                }
+                oZipStream.Finish();
             }
-            oZipStream.Finish();
-            oZipStream.Close();
+            finally
+            {
+                // Closed on a failure too, so the zip is not left locked.
+                oZipStream.Close();
+            }
         }
 
         public static void ZipFiles(string inputFolderPath, string outputPathAndFile, string password)
@@ -52,31 +55,34 @@ namespace BackupMaker
             // find number of chars to remove     // from orginal file path
             TrimLength++; //remove '\'
             FileStream ostream;
-            byte[] obuffer;
 
             string outPath = outputPathAndFile;
             ZipOutputStream oZipStream = new ZipOutputStream(File.Create(outPath)); //create zip stream
-            if (password != null && password != String.Empty)
-                oZipStream.Password = password;
-            oZipStream.SetLevel(9); // maximum compression
-            
-			foreach (string Fil in ar) // for each file, generate a zipentry
-			{
-				// Entry names keep their subfolder path relative to the trimmed root.
-				ZipEntry oZipEntry = new ZipEntry(Fil.Remove(0, TrimLength));
-				oZipStream.PutNextEntry(oZipEntry);
+            try
+            {
+                if (password != null && password != String.Empty)
+                    oZipStream.Password = password;
+                oZipStream.SetLevel(9); // maximum compression
 
-				if (!Fil.EndsWith(@"/"))//if a file ends with '/' its a directory
-				{
-					ostream = File.OpenRead(Fil);
-					obuffer = new byte[ostream.Length];
-					ostream.Read(obuffer, 0, obuffer.Length);
-					ostream.Close();
-					oZipStream.Write(obuffer, 0, obuffer.Length);
-				}
-			}
-            oZipStream.Finish();
-            oZipStream.Close();
+                foreach (string Fil in ar) // for each file, generate a zipentry
+                {
+                    // Entry names keep their subfolder path relative to the trimmed root.
+                    ZipEntry oZipEntry = new ZipEntry(Fil.Remove(0, TrimLength));
+                    oZipStream.PutNextEntry(oZipEntry);
+
+                    if (!Fil.EndsWith(@"/"))//if a file ends with '/' its a directory
+                    {
+                        ostream = File.OpenRead(Fil);
+                        ostream.CopyTo(oZipStream);
+                        ostream.Close();
+                    }
+                }
+                oZipStream.Finish();
+            }
+            finally
+            {
+                oZipStream.Close();
+            }
         }
 
         private static ArrayList GenerateOneFileList(string File)
@@ -121,50 +127,63 @@ namespace BackupMaker
         public static void UnZipFiles(string zipPathAndFile, string outputFolder,string password, bool deleteZipFile)
         {
             ZipInputStream s = new ZipInputStream(File.OpenRead(zipPathAndFile));
-            if (password != null && password != String.Empty)
-                s.Password = password;
-            ZipEntry theEntry;
-            while ((theEntry = s.GetNextEntry()) != null)
+            try
             {
-                string directoryName = outputFolder;
-                string fileName = Path.GetFileName(theEntry.Name);
-                //create directory
-                if (directoryName != "")
+                if (password != null && password != String.Empty)
+                    s.Password = password;
+                ZipEntry theEntry;
+                while ((theEntry = s.GetNextEntry()) != null)
                 {
-                    Directory.CreateDirectory(directoryName);
-                }
-                // Entries with no file name (directories) and any name containing ".ini" are
-                // skipped.
-                if (fileName != String.Empty && theEntry.Name.IndexOf(".ini") < 0)
-                {
-                    string fullPath = directoryName +@"\"+ theEntry.Name;
-                    // Removes a space right after a separator in the target path.
-                    fullPath = fullPath.Replace(@"\ ", @"\");
-                    // Skips entries whose path resolves outside the output folder, such as names
-                    // containing "..".
-                    if (!IsInsideFolder(directoryName, fullPath))
-                        continue;
-                    string fullDirPath = Path.GetDirectoryName(fullPath);
-                    if (!Directory.Exists(fullDirPath)) Directory.CreateDirectory(fullDirPath);
-                    FileStream streamWriter = File.Create(fullPath);
-                    int size = 2048;
-                    byte[] data = new byte[2048];
-                    while (true)
+                    string directoryName = outputFolder;
+                    string fileName = Path.GetFileName(theEntry.Name);
+                    //create directory
+                    if (directoryName != "")
                     {
-                        size = s.Read(data, 0, data.Length);
-                        if (size > 0)
+                        Directory.CreateDirectory(directoryName);
+                    }
+                    // Entries with no file name (directories) and any name containing ".ini" are
+                    // skipped.
+                    if (fileName != String.Empty && theEntry.Name.IndexOf(".ini") < 0)
+                    {
+                        string fullPath = directoryName +@"\"+ theEntry.Name;
+                        // Removes a space right after a separator in the target path.
+                        fullPath = fullPath.Replace(@"\ ", @"\");
+                        // Skips entries whose path resolves outside the output folder, such as names
+                        // containing "..".
+                        if (!IsInsideFolder(directoryName, fullPath))
+                            continue;
+                        string fullDirPath = Path.GetDirectoryName(fullPath);
+                        if (!Directory.Exists(fullDirPath)) Directory.CreateDirectory(fullDirPath);
+                        FileStream streamWriter = File.Create(fullPath);
+                        try
                         {
-                            streamWriter.Write(data, 0, size);
+                            int size = 2048;
+                            byte[] data = new byte[2048];
+                            while (true)
+                            {
+                                size = s.Read(data, 0, data.Length);
+                                if (size > 0)
+                                {
+                                    streamWriter.Write(data, 0, size);
+                                }
+                                else
+                                {
+                                    break;
+                                }
+                            }
                         }
-                        else
+                        finally
                         {
-                            break;
+                            streamWriter.Close();
                         }
                     }
-                    streamWriter.Close();
                 }
             }
-            s.Close();
+            finally
+            {
+                // Closed on a failure too, so neither file is left locked.
+                s.Close();
+            }
             // The zip is deleted only after every entry has been read and the stream closed.
             if (deleteZipFile) File.Delete(zipPathAndFile);
         }

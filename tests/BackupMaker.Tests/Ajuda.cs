@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -17,7 +18,7 @@ namespace BackupMaker.Tests
 	/// </summary>
 	static class Ajuda
 	{
-		public static readonly string cLink = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "/Microsoft/Internet Explorer/Quick Launch/Backup Maker.lnk";
+		public static readonly string cLink = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "/Microsoft/Windows/Start Menu/Programs/Startup/Backup Maker.lnk";
 
 		public static string NovaPasta()
 		{
@@ -93,6 +94,26 @@ namespace BackupMaker.Tests
 		public static T Aberto<T>() where T : Form
 		{
 			return Application.OpenForms.OfType<T>().Last();
+		}
+
+		/// <summary>
+		/// Runs the step, closing each message box that it opens, and gives how many there were.
+		/// </summary>
+		public static int Caixas(Action oPasso)
+		{
+			HashSet<Form> aCaixas = new HashSet<Form>();
+			using (System.Windows.Forms.Timer oTimer = new System.Windows.Forms.Timer { Interval = 50 })
+			{
+				oTimer.Tick += (oOrigem, oArgs) =>
+				{
+					foreach (Form oCaixa in Application.OpenForms.Cast<Form>().Where(oForm => oForm.GetType().Name == "MessageBoxForm").ToArray())
+						if (aCaixas.Add(oCaixa))
+							oCaixa.Close();
+				};
+				oTimer.Start();
+				oPasso();
+			}
+			return aCaixas.Count;
 		}
 	}
 }

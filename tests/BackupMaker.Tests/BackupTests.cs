@@ -71,5 +71,19 @@ namespace BackupMaker.Tests
 
 			Assert.Equal(new[] { "000003.zip" }, Nomes(cArquivoMorto + "Retido/" + cHoje));
 		}
+
+		[Fact]
+		public void AFailedBackupIsReportedAndAFailedArchiveCopyTrimsNothing()
+		{
+			string cArquivo = Preparar();
+			Assert.Equal(1, Ajuda.Caixas(() => Backup.Fazer(null, cProjeto + "movido/game.rxproj")));
+
+			Configuracoes.ApagarAntigos = false;
+			// The oldest backup is held open, so its archive copy fails.
+			using (File.Open(cBackup + "Retido/" + cHoje + "/000001.zip", FileMode.Open, FileAccess.Read, FileShare.None))
+				Assert.Equal(1, Ajuda.Caixas(() => Backup.Fazer(null, cArquivo)));
+
+			Assert.Equal(4, Nomes(cBackup + "Retido/" + cHoje).Length);
+		}
 	}
 }

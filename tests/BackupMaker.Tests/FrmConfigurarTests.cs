@@ -33,6 +33,15 @@ namespace BackupMaker.Tests
 				Assert.Equal("100", Ajuda.Controle<TextBox>(oForm, "TxtQuant").Text);
 				Assert.True(Ajuda.Controle<RadioButton>(oForm, "RbUltimo").Enabled);
 
+				// A minutes box left unparsable after its error box holds the deadline back with a
+				// message of its own.
+				Assert.Equal(2, Ajuda.Caixas(() =>
+				{
+					Ajuda.Controle<TextBox>(oForm, "TxtMinutos").Text = "x";
+					Ajuda.Controle<TextBox>(oForm, "TxtPrazo").Text = "20";
+				}));
+				Assert.Equal(10, Configuracoes.PrazoSemAlteracoes);
+
 				Ajuda.Controle<Button>(oForm, "BtnCancelar").PerformClick();
 
 				Assert.Equal(10, Configuracoes.QuantidadePorDia);

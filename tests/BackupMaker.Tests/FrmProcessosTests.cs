@@ -41,12 +41,16 @@ namespace BackupMaker.Tests
 			Configuracoes.RodarAoIniciar = lRodarAoIniciar;
 			FrmProcessos oForm = Ajuda.Abrir();
 			oLista = Ajuda.Controle<ListView>(oForm, "LvProcess");
+			int nTela = Thread.CurrentThread.ManagedThreadId;
+			bool lForaDaTela = false;
+			oForm.stDesc.TextChanged += (oOrigem, oArgs) => lForaDaTela |= Thread.CurrentThread.ManagedThreadId != nTela;
 			// A new file with data, as an editor writes it: Created and Changed both come.
 			File.WriteAllBytes(cArquivo, aDados);
-			// The status bar speaks once the zip is written.
+			// The status bar speaks once the zip is written, from the form's own thread.
 			Assert.True(Ajuda.Esperar(() => oForm.stDesc.Text == "Backup efetuado do projeto Jogo Observado"));
 			// Created and Changed each start a backup: the second one is let finish too.
 			Ajuda.Esperar(() => false, 1);
+			Assert.False(lForaDaTela);
 			Assert.Single(oLista.Items);
 			return oForm;
 		}
@@ -102,6 +106,41 @@ namespace BackupMaker.Tests
 				oLista.Items[0].SubItems[3].Text = DateTime.Now.AddMinutes(-11).ToString();
 
 				Assert.True(Ajuda.Esperar(() => oLista.Items.Count == 0, 3));
+			}
+		}
+
+		[Fact]
+		public void AWatcherTurnedOffStopsWhenTheWatchersAreArmedAgain()
+		{
+			string cArquivo = Ajuda.Projeto(cProjeto, "Desligado");
+			Ajuda.Configurar(cProjeto, "game.rxproj", cBackup);
+			using (FrmProcessos oForm = Ajuda.Abrir())
+			{
+				Configuracoes.Observador1 = false;
+				// Configurar arms the watchers again from the settings.
+				Ajuda.Menu(oForm, "opçõesToolStripMenuItem", "configurarToolStripMenuItem1").PerformClick();
+				Ajuda.Aberto<FrmConfigurar>().Close();
+				File.WriteAllText(cArquivo, "");
+				Ajuda.Esperar(() => false, 2);
+
+				Assert.Empty(Ajuda.Controle<ListView>(oForm, "LvProcess").Items);
+			}
+		}
+
+		[Fact]
+		public void AFailedBackupIsShownAndNotReportedAsDone()
+		{
+			string cArquivo = Ajuda.Projeto(cProjeto, "Falho");
+			// A backup folder that can't be made: a file stands in its place.
+			Ajuda.Configurar(cProjeto, "game.rxproj", cProjeto + "game.ini/");
+			using (FrmProcessos oForm = Ajuda.Abrir())
+			{
+				Assert.NotEqual(0, Ajuda.Caixas(() =>
+				{
+					File.WriteAllText(cArquivo, "");
+					Ajuda.Esperar(() => false, 2);
+				}));
+				Assert.DoesNotContain("Backup efetuado", oForm.stDesc.Text);
 			}
 		}
 
